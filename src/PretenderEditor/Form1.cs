@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.DirectoryServices;
-using CLI;
 using System.IO;
 namespace PretenderEditor
 {
