@@ -772,7 +772,7 @@ namespace PretenderEditor
             decimal i;
             int i2;
 
-            string searchfilename = lbPretenderFileList.SelectedItem.ToString();
+            string searchfilename = ((FileInfo)lbPretenderFileList.SelectedItem).Name;
             searchfilename = DefaultDir + @"\" + searchfilename;
 
 
