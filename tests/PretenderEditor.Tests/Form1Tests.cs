@@ -33,5 +33,26 @@ namespace PretenderEditor.Tests
             Form1.DefaultDir = Path.Combine(StubDir, "missing");
             Assert.Throws<DirectoryNotFoundException>(() => new Form1());
         }
+
+        [Fact]
+        public void PickFile_ShowsItsFieldsAndCosts()
+        {
+            Form1.DefaultDir = StubDir;
+            using (Form1 form = new Form1())
+            {
+                ListBox list = (ListBox)form.Controls["lbPretenderFileList"];
+                list.SelectedItem = list.Items.Cast<FileInfo>().Single(f => f.Name == "abyssus.2h");
+
+                Assert.Equal("Dagon", form.Controls["tbPretType"].Text);
+                Assert.Equal("Abyssus", form.Controls["tbPretName"].Text.TrimEnd('\0'));
+                Assert.Equal("Awake", form.Controls["txtAwakeStatus"].Text);
+                Assert.Equal("350", form.Controls["txtInitialCost"].Text);
+                Assert.Equal("100", form.Controls["txtPretenderCost"].Text);
+                Assert.Equal("74", form.Controls["txtMagicCost"].Text);
+                Assert.Equal("21", form.Controls["txtDominionCost"].Text);
+                Assert.Equal("-80", form.Controls["txtScalesCost"].Text);
+                Assert.Equal("115", form.Controls["txtTotalCost"].Text);
+            }
+        }
     }
 }
