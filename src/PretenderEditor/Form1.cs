@@ -527,7 +527,7 @@ namespace PretenderEditor
             // fbdSelectPretDir
             // 
             this.fbdSelectPretDir.Description = "Select path to .2H files.";
-            this.fbdSelectPretDir.RootFolder = System.Environment.SpecialFolder.ProgramFiles;
+            this.fbdSelectPretDir.RootFolder = System.Environment.SpecialFolder.MyComputer;
             this.fbdSelectPretDir.SelectedPath = "C:\\Program Files";
             this.fbdSelectPretDir.ShowNewFolderButton = false;
             // 
