@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PretenderEditor;
 using Xunit;
@@ -52,6 +53,47 @@ namespace PretenderEditor.Tests
                 Assert.Equal("21", form.Controls["txtDominionCost"].Text);
                 Assert.Equal("-80", form.Controls["txtScalesCost"].Text);
                 Assert.Equal("115", form.Controls["txtTotalCost"].Text);
+            }
+        }
+
+        [Fact]
+        public void ChangeDir_ListsThePickedFolderAndOpensItsFile()
+        {
+            string other = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(other);
+            File.Copy(Path.Combine(StubDir, "zephyra.2h"), Path.Combine(other, "other.2h"));
+            File.WriteAllText(Path.Combine(other, "notes.txt"), "not a pretender");
+            Form1.DefaultDir = StubDir;
+            try
+            {
+                using (Form1 form = new Form1())
+                using (Timer accept = new Timer { Interval = 200 })
+                {
+                    FolderBrowserDialog dialog = (FolderBrowserDialog)typeof(Form1)
+                        .GetField("fbdSelectPretDir", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    dialog.SelectedPath = other;
+                    accept.Tick += (sender, e) =>
+                    {
+                        Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                        if (open == null)
+                            return;
+                        accept.Stop();
+                        open.AcceptButton.PerformClick();
+                    };
+                    form.Show();
+                    accept.Start();
+                    ((Button)form.Controls["btnChangeDir"]).PerformClick();
+
+                    ListBox list = (ListBox)form.Controls["lbPretenderFileList"];
+                    Assert.Equal(new[] { "other.2h" }, list.Items.Cast<FileInfo>().Select(f => f.Name));
+                    list.SelectedIndex = 0;
+                    Assert.Equal("Lord of the Sky", form.Controls["tbPretType"].Text);
+                    Assert.Equal("Sleeping", form.Controls["txtAwakeStatus"].Text);
+                }
+            }
+            finally
+            {
+                Directory.Delete(other, true);
             }
         }
     }
