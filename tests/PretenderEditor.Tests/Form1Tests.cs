@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using PretenderEditor;
 using Xunit;
 
 // Form1.DefaultDir and CPretender's paths and scales are static, shared by every test.
