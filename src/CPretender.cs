@@ -17,8 +17,8 @@ public class CPretender
     private int totCost;
     private string name;
     private string typeName;
-    private static int[] magicSkill = new int[8];
-    private static int[] scales = new int[6];
+    private int[] magicSkill = new int[8];
+    private int[] scales = new int[6];
     #endregion
     #region "constructor"
     public CPretender()

@@ -8,7 +8,6 @@ namespace PretenderEditor.Tests
         // Type 109 starts with Water 2, costs 100, pays 50 for a new path and starts at dominion 4.
         private const int Dagon = 109;
 
-        // magicSkill and scales are static, so every path and scale is set here.
         private static CPretender Costed(int type, int dominion, int[] paths, int[] rawScales)
         {
             CPretender pretender = new CPretender();
@@ -28,6 +27,16 @@ namespace PretenderEditor.Tests
             CPretender p = Costed(Dagon, 4, new[] { 0, 0, 5, 0, 0, 0, 0, 0 }, new int[6]);
             Assert.Equal(24 + 16 + 8, p.MagicCost);
             Assert.Equal(100 + 48, p.TotalCost);
+        }
+
+        [Fact]
+        public void TwoPretenders_KeepTheirOwnPathsAndScales()
+        {
+            CPretender first = Costed(Dagon, 4, new[] { 0, 0, 5, 0, 0, 0, 0, 0 }, new int[6]);
+            Costed(Dagon, 4, new[] { 0, 0, 2, 0, 0, 0, 0, 0 }, new[] { 255, 0, 0, 0, 0, 0 });
+            first.GetPretCost();
+            Assert.Equal(48, first.MagicCost);
+            Assert.Equal(0, first.ScaleCost);
         }
 
         [Theory]

@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// Form1.DefaultDir and CPretender's paths and scales are static, shared by every test.
+// Form1.DefaultDir is static, shared by every test.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PretenderEditor.Tests
