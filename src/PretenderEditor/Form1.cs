@@ -96,9 +96,8 @@ namespace PretenderEditor
             }
             catch
             {
-                // Rethrowing means a missing or unreadable default folder makes the form
-                // constructor throw, so the form is never shown.
-                throw;
+                // A missing or unreadable default folder leaves the list empty, so the form still
+                // shows and Change Dir can pick another folder.
             }
         }
         #endregion

@@ -28,10 +28,11 @@ namespace PretenderEditor.Tests
         }
 
         [Fact]
-        public void Start_MissingFolderThrows()
+        public void Start_MissingFolderOpensWithAnEmptyList()
         {
             Form1.DefaultDir = Path.Combine(StubDir, "missing");
-            Assert.Throws<DirectoryNotFoundException>(() => new Form1());
+            using (Form1 form = new Form1())
+                Assert.Empty(((ListBox)form.Controls["lbPretenderFileList"]).Items);
         }
 
         [Fact]
