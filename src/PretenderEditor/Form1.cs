@@ -1045,7 +1045,8 @@ namespace PretenderEditor
         {
             FileInfo[] pretfiles;
             DirectoryInfo dirInfo;
-            fbdSelectPretDir.ShowDialog();
+            if (fbdSelectPretDir.ShowDialog() != DialogResult.OK)
+                return;
             // DefaultDir is updated here because the selection handler rebuilds full paths from it
             // rather than from the FileInfo.
             DefaultDir = fbdSelectPretDir.SelectedPath;
