@@ -780,91 +780,99 @@ namespace PretenderEditor
             // DefaultDir, since only the file name is taken from the list.
             FileStream fstream = new FileStream(searchfilename,
                  System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
-            
-            pretName = new char[30];            
-            
-            // Find Pretender Type
-            fstream.Position = 46;
-            while (fstream.ReadByte() != 0xff) ;
-            while (fstream.ReadByte() == 0xff) ;
-            // The second loop has already read one byte past the 0xFF run, so this step back puts
-            // the stream on the first data byte.
-            fstream.Seek(-1, System.IO.SeekOrigin.Current);
-            to2bytes = (ushort)fstream.ReadByte();
-            unidata = (ushort)fstream.ReadByte();
-            // The two bytes form a little-endian 16-bit value, so 0x34 followed by 0x12 gives
-            // 0x1234.
-            Pretender.Type = (int)(unidata << 8 | to2bytes);
-            
-            // Find Pretender Name
-            while (fstream.ReadByte() != 255) ;
-            count = 0;
-            while (true)
+            try
             {
-                if (fstream.ReadByte() == 255)
-                    count++;
-                else
-                    count = 0;
-                // The search stops only after four 0xFF bytes in a row. Any other byte resets the
-                // count.
-                if (count >= 4) break;
-            }
-            // This skips the byte that follows the run of four 0xFF bytes, so the read starts on
-            // the first encoded name byte.
-            fstream.Seek(1, System.IO.SeekOrigin.Current);
-            nameCount = -1;
+            
+                pretName = new char[30];            
+            
+                // Find Pretender Type
+                fstream.Position = 46;
+                while (fstream.ReadByte() != 0xff) ;
+                while (fstream.ReadByte() == 0xff) ;
+                // The second loop has already read one byte past the 0xFF run, so this step back puts
+                // the stream on the first data byte.
+                fstream.Seek(-1, System.IO.SeekOrigin.Current);
+                to2bytes = (ushort)fstream.ReadByte();
+                unidata = (ushort)fstream.ReadByte();
+                // The two bytes form a little-endian 16-bit value, so 0x34 followed by 0x12 gives
+                // 0x1234.
+                Pretender.Type = (int)(unidata << 8 | to2bytes);
+            
+                // Find Pretender Name
+                while (fstream.ReadByte() != 255) ;
+                count = 0;
+                while (true)
+                {
+                    if (fstream.ReadByte() == 255)
+                        count++;
+                    else
+                        count = 0;
+                    // The search stops only after four 0xFF bytes in a row. Any other byte resets the
+                    // count.
+                    if (count >= 4) break;
+                }
+                // This skips the byte that follows the run of four 0xFF bytes, so the read starts on
+                // the first encoded name byte.
+                fstream.Seek(1, System.IO.SeekOrigin.Current);
+                nameCount = -1;
 
-            //  Pretender Names seem to always have this end.  Might not be the best place for it.
-            do
-            {
-                currentchar = (char)fstream.ReadByte();
-                // The byte value 79 ends the name. The loop has no other exit, so a file without
-                // it reads to the end of the stream, where ReadByte returns -1.
-                if (currentchar == 79)
-                    break;
-                nameCount++;
-                // Each byte keeps its high nibble, its low nibble is inverted, and 0x40 is added.
-                // For example, 0x2E has low nibble 0xE, which inverts to 0x1, so the result is
-                // 0x40 + 0x1 + 0x20 = 0x61, 'a'. A name longer than 30 bytes before the stop byte
-                // overruns pretName and throws.
-                pretName[nameCount] = (char)(0x40 + ((~currentchar) & 15) + (currentchar & 240));
-            }
-            while (true);
-           
-
-            // Slots past the last decoded character stay '\0' and remain part of the string.
-            Pretender.Name = new string(pretName);
-
-
-            // Move to Dominion done here
-            fstream.Seek(75,SeekOrigin.Current);
-            Pretender.Dominion = fstream.ReadByte();
-            // The eight skill bytes follow Dominion directly, in the order Fire, Air, Water,
-            // Earth, Astral, Death, Nature, Blood, which the form population below relies on.
-            for (int j = 0; j < 8; j++)
-                Pretender.MagicSkill[j] = (int)fstream.ReadByte();
-            unidata = (ushort)(fstream.ReadByte() << 8);
-            // Reads big-endian pairs until they equal 14640. Each miss steps back one byte, so the
-            // match can start at any offset, and the six scale bytes follow the match.
-            if ((int)(unidata | fstream.ReadByte()) != 14640)
+                //  Pretender Names seem to always have this end.  Might not be the best place for it.
                 do
                 {
-                    fstream.Seek(-1, SeekOrigin.Current);
-                    unidata = (ushort)(fstream.ReadByte() << 8);
+                    currentchar = (char)fstream.ReadByte();
+                    // The byte value 79 ends the name. A file without it reads to the end of the
+                    // stream, where ReadByte returns -1, and throws once pretName is full.
+                    if (currentchar == 79)
+                        break;
+                    nameCount++;
+                    // Each byte keeps its high nibble, its low nibble is inverted, and 0x40 is added.
+                    // For example, 0x2E has low nibble 0xE, which inverts to 0x1, so the result is
+                    // 0x40 + 0x1 + 0x20 = 0x61, 'a'. A name longer than 30 bytes keeps its first 30.
+                    if (nameCount < pretName.Length)
+                        pretName[nameCount] = (char)(0x40 + ((~currentchar) & 15) + (currentchar & 240));
+                    else if (currentchar == char.MaxValue)
+                        throw new EndOfStreamException();
                 }
-                while ((int)(unidata | fstream.ReadByte()) != 14640);
+                while (true);
+           
+
+                // Only the decoded characters form the name; the unused slots are left out.
+                Pretender.Name = new string(pretName, 0, Math.Min(nameCount + 1, pretName.Length));
 
 
-            for (int j = 0; j < 6; j++)
-            {
-                Pretender.SetScales(j, fstream.ReadByte());
+                // Move to Dominion done here
+                fstream.Seek(75,SeekOrigin.Current);
+                Pretender.Dominion = fstream.ReadByte();
+                // The eight skill bytes follow Dominion directly, in the order Fire, Air, Water,
+                // Earth, Astral, Death, Nature, Blood, which the form population below relies on.
+                for (int j = 0; j < 8; j++)
+                    Pretender.MagicSkill[j] = (int)fstream.ReadByte();
+                unidata = (ushort)(fstream.ReadByte() << 8);
+                // Reads big-endian pairs until they equal 14640. Each miss steps back one byte, so the
+                // match can start at any offset, and the six scale bytes follow the match.
+                if ((int)(unidata | fstream.ReadByte()) != 14640)
+                    do
+                    {
+                        fstream.Seek(-1, SeekOrigin.Current);
+                        unidata = (ushort)(fstream.ReadByte() << 8);
+                    }
+                    while ((int)(unidata | fstream.ReadByte()) != 14640);
+
+
+                for (int j = 0; j < 6; j++)
+                {
+                    Pretender.SetScales(j, fstream.ReadByte());
+                }
+
+                do
+                { count = fstream.ReadByte(); } while (count != 79);
+                // The awake status is the byte right after the next byte equal to 79.
+                i2 = Pretender.AwakeStatus = fstream.ReadByte();
             }
-
-            do
-            { count = fstream.ReadByte(); } while (count != 79);
-            // The awake status is the byte right after the next byte equal to 79.
-            i2 = Pretender.AwakeStatus = fstream.ReadByte();
-            fstream.Close();
+            finally
+            {
+                fstream.Close();
+            }
 
 
             // Only the values 0, 1 and 2 are handled. Any other value leaves the previous text in

@@ -45,7 +45,7 @@ namespace PretenderEditor.Tests
                 list.SelectedItem = list.Items.Cast<FileInfo>().Single(f => f.Name == "abyssus.2h");
 
                 Assert.Equal("Dagon", form.Controls["tbPretType"].Text);
-                Assert.Equal("Abyssus", form.Controls["tbPretName"].Text.TrimEnd('\0'));
+                Assert.Equal("Abyssus", form.Controls["tbPretName"].Text);
                 Assert.Equal("Awake", form.Controls["txtAwakeStatus"].Text);
                 Assert.Equal("350", form.Controls["txtInitialCost"].Text);
                 Assert.Equal("100", form.Controls["txtPretenderCost"].Text);
