@@ -769,7 +769,6 @@ namespace PretenderEditor
             char currentchar;
 
             decimal i;
-            int i2;
 
             string searchfilename = ((FileInfo)lbPretenderFileList.SelectedItem).Name;
             searchfilename = DefaultDir + @"\" + searchfilename;
@@ -867,7 +866,7 @@ namespace PretenderEditor
                 do
                 { count = fstream.ReadByte(); } while (count != 79);
                 // The awake status is the byte right after the next byte equal to 79.
-                i2 = Pretender.AwakeStatus = fstream.ReadByte();
+                Pretender.AwakeStatus = fstream.ReadByte();
             }
             finally
             {
@@ -877,7 +876,7 @@ namespace PretenderEditor
 
             // Only the values 0, 1 and 2 are handled. Any other value leaves the previous text in
             // both boxes.
-            switch(i2)
+            switch(Pretender.AwakeStatus)
             {
                 case 0:
                     {
@@ -919,66 +918,48 @@ namespace PretenderEditor
             // locks the control to the file's value so it cannot be edited. Each Value change
             // raises ValueChanged, which calls the wired handler.
             nudChangeFire.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[0];
             nudChangeFire.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[0];
             nudChangeFire.Value = i;
 
             i = (decimal)Pretender.MagicSkill[1]; // Air
             nudChangeAir.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[1];
             nudChangeAir.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[1];
             nudChangeAir.Value = i;
             
             i = (decimal)Pretender.MagicSkill[2]; // Water
             nudChangeWater.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[2];
             nudChangeWater.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[2];
             nudChangeWater.Value = i;
 
             i = (decimal)Pretender.MagicSkill[3];  // Earth
             nudChangeEarth.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[3];
             nudChangeEarth.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[3];
             nudChangeEarth.Value = i;
 
             i = (decimal)Pretender.MagicSkill[4];  // Astral
             nudChangeAstral.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[4];
             nudChangeAstral.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[4];
             nudChangeAstral.Value = i;
 
             i = (decimal)Pretender.MagicSkill[5];  // Death
             nudChangeDeath.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[5];
             nudChangeDeath.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[5];
             nudChangeDeath.Value = i;
 
             i = (decimal)Pretender.MagicSkill[6];  // Nature
             nudChangeNature.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[6];
             nudChangeNature.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[6];
             nudChangeNature.Value = i;
 
             i = (decimal)Pretender.MagicSkill[7];  // Blood
             nudChangeBlood.Maximum = i;
-            i = (decimal)Pretender.MagicSkill[7];
             nudChangeBlood.Minimum = i;
-            i = (decimal)Pretender.MagicSkill[7];
             nudChangeBlood.Value = i;
             
             // Dominion
             i = (decimal)Pretender.Dominion;
             nudChangeDom.Maximum = i;
-            i = (decimal)Pretender.Dominion;
             nudChangeDom.Minimum = i;
-            i = (decimal)Pretender.Dominion;
             nudChangeDom.Value = i;
 
 
@@ -986,63 +967,46 @@ namespace PretenderEditor
             // Order
             i = (decimal)Pretender.Scales[0];
             nudChangeOrder.Maximum = i;
-            i = (decimal)Pretender.Scales[0];
             nudChangeOrder.Minimum = i;
-            i = (decimal)Pretender.Scales[0];
             nudChangeOrder.Value = i;
 
             // Productivity
             i = (decimal)Pretender.Scales[1];
             nudChangeProductivity.Maximum = i;
-            i = (decimal)Pretender.Scales[1];
             nudChangeProductivity.Minimum = i;
-            i = (decimal)Pretender.Scales[1];
             nudChangeProductivity.Value = i;
 
             // Heat
             i = (decimal)Pretender.Scales[2];
             nudChangeHeat.Maximum = i;
-            i = (decimal)Pretender.Scales[2];
             nudChangeHeat.Minimum = i;
-            i = (decimal)Pretender.Scales[2];
             nudChangeHeat.Value = i;
 
             // Growth
             i = (decimal)Pretender.Scales[3];
             nudChangeGrowth.Maximum = i;
-            i = (decimal)Pretender.Scales[3];
             nudChangeGrowth.Minimum = i;
-            i = (decimal)Pretender.Scales[3];
             nudChangeGrowth.Value = i;
 
             // Luck
             i = (decimal)Pretender.Scales[4];
             nudChangeLuck.Maximum = i;
-            i = (decimal)Pretender.Scales[4];
             nudChangeLuck.Minimum = i;
-            i = (decimal)Pretender.Scales[4];
             nudChangeLuck.Value = i;
 
             // Magic
             i = (decimal)Pretender.Scales[5];
             nudChangeMagic.Maximum = i;
-            i = (decimal)Pretender.Scales[5];
             nudChangeMagic.Minimum = i;
-            i = (decimal)Pretender.Scales[5];
             nudChangeMagic.Value = i;
 
 
             //Costs
-            i2 = Pretender.PretCost;
-            txtPretenderCost.Text = i2.ToString();
-            i2 = Pretender.MagicCost;
-            txtMagicCost.Text = i2.ToString();
-            i2 = Pretender.DomCost;
-            txtDominionCost.Text = i2.ToString();
-            i2 = Pretender.ScaleCost;
-            txtScalesCost.Text = i2.ToString();
-            i2 = Pretender.TotalCost;
-            txtTotalCost.Text = i2.ToString();
+            txtPretenderCost.Text = Pretender.PretCost.ToString();
+            txtMagicCost.Text = Pretender.MagicCost.ToString();
+            txtDominionCost.Text = Pretender.DomCost.ToString();
+            txtScalesCost.Text = Pretender.ScaleCost.ToString();
+            txtTotalCost.Text = Pretender.TotalCost.ToString();
 
 
             #endregion
