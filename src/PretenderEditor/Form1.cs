@@ -762,7 +762,7 @@ namespace PretenderEditor
 
         private void lbPretenderFileList_SelectedValueChanged(object sender, EventArgs e)
         {
-            ushort unidata, to2bytes;
+            ushort highByte, lowByte;
             int count;
             char[] pretName;
             int nameCount;
@@ -791,11 +791,11 @@ namespace PretenderEditor
                 // The second loop has already read one byte past the 0xFF run, so this step back puts
                 // the stream on the first data byte.
                 fstream.Seek(-1, System.IO.SeekOrigin.Current);
-                to2bytes = (ushort)fstream.ReadByte();
-                unidata = (ushort)fstream.ReadByte();
+                lowByte = (ushort)fstream.ReadByte();
+                highByte = (ushort)fstream.ReadByte();
                 // The two bytes form a little-endian 16-bit value, so 0x34 followed by 0x12 gives
                 // 0x1234.
-                Pretender.Type = (int)(unidata << 8 | to2bytes);
+                Pretender.Type = highByte << 8 | lowByte;
             
                 // Find Pretender Name
                 while (fstream.ReadByte() != 255) ;
@@ -845,17 +845,17 @@ namespace PretenderEditor
                 // The eight skill bytes follow Dominion directly, in the order Fire, Air, Water,
                 // Earth, Astral, Death, Nature, Blood, which the form population below relies on.
                 for (int j = 0; j < 8; j++)
-                    Pretender.MagicSkill[j] = (int)fstream.ReadByte();
-                unidata = (ushort)(fstream.ReadByte() << 8);
+                    Pretender.MagicSkill[j] = fstream.ReadByte();
+                highByte = (ushort)(fstream.ReadByte() << 8);
                 // Reads big-endian pairs until they equal 14640. Each miss steps back one byte, so the
                 // match can start at any offset, and the six scale bytes follow the match.
-                if ((int)(unidata | fstream.ReadByte()) != 14640)
+                if ((highByte | fstream.ReadByte()) != 14640)
                     do
                     {
                         fstream.Seek(-1, SeekOrigin.Current);
-                        unidata = (ushort)(fstream.ReadByte() << 8);
+                        highByte = (ushort)(fstream.ReadByte() << 8);
                     }
-                    while ((int)(unidata | fstream.ReadByte()) != 14640);
+                    while ((highByte | fstream.ReadByte()) != 14640);
 
 
                 for (int j = 0; j < 6; j++)
@@ -907,7 +907,7 @@ namespace PretenderEditor
 
 
             tbPretType.Text = Pretender.GetTypeName();
-            tbPretName.Text = (string) Pretender.Name;
+            tbPretName.Text = Pretender.Name;
 
 
             
