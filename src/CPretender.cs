@@ -35,7 +35,6 @@ public class CPretender
     public string GetTypeName()
     {
         int i = 0;
-        new sPretenderData();
 
         if (type != sPretenderData.typeNum[0])
         {
@@ -74,7 +73,6 @@ public class CPretender
     {
         int i;
         int skillIndex = 0;
-        new sPretenderData();
 
         // A type not found in typeNum runs the index past the end and throws
         // IndexOutOfRangeException.
